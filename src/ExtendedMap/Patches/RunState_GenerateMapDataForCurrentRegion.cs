@@ -6,7 +6,7 @@ using ExtendedMapsKCM;
 namespace ExtendedMapsKCM
 {
     [HarmonyPatch(typeof(RunState), "GenerateMapDataForCurrentRegion")]
-    public class PaperGameMap_TryInitializeMapData
+    public class RunState_GenerateMapDataForCurrentRegion
     {
         public static bool Prefix(RunState __instance, ref PredefinedNodes predefinedNodes)
         {
