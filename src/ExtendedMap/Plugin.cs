@@ -1,10 +1,7 @@
 using BepInEx;
 using BepInEx.Configuration;
 using BepInEx.Logging;
-using DiskCardGame;
 using HarmonyLib;
-using System.Runtime;
-using System.Runtime.CompilerServices;
 
 namespace ExtendedMapsKCM
 {

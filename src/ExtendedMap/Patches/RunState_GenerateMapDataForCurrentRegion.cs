@@ -1,7 +1,5 @@
 using HarmonyLib;
 using DiskCardGame;
-using ExtendedMap;
-using ExtendedMapsKCM;
 
 namespace ExtendedMapsKCM
 {
