@@ -14,7 +14,7 @@ namespace ExtendedMapsKCM
                 ++length;
             }
             __instance.map = MapGenerator.GenerateMap(RunState.CurrentMapRegion, Plugin.configWidth.Value, length, predefinedNodes);
-		    __instance.currentNodeId = __instance.map.RootNode.id;
+            __instance.currentNodeId = __instance.map.RootNode.id;
             return false;
         }
     }
